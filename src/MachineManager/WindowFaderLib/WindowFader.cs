@@ -29,12 +29,10 @@ namespace MachineManager.WindowFaderLib
 		{
 			Log.WriteLine( "WindowFader creating grid" );
 				
-			var grid = new Grid()
+			return new Grid()
 			{
 				Background = Background
 			};
-
-			return grid;
 		}
 
 		public Grid FindRootGrid( Window window )
